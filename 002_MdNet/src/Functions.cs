@@ -7,7 +7,7 @@ namespace MdNet
     [ClassInterface(ClassInterfaceType.None)]
     [ProgId("MdNet.Functions")]
     [Guid("40121b7f-8935-4e44-a67c-345a9eba9aeb")]
-    public class Functions
+    public class Functions : IFunctions
     {
         public Functions()
         {

@@ -14,6 +14,7 @@ namespace MdNet
 
         public MdPicture()
         {
+            this.mMDPicture = new MDPicture();
         }
 
         internal MdPicture(MDPicture mdPicture)
