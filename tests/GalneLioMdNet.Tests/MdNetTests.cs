@@ -184,5 +184,182 @@ namespace GalneLioMdNet.Tests
             Assert.Equal(20, this.md.ObjTop);
             Assert.Equal(50, this.md.ObjRight);
         }
+
+        [Fact]
+        public void PicturesSaveAndLoadByType()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            this.md.PicXSize = 40;
+            this.md.PicYSize = 30;
+            this.md.SavePicture(file, PIC.PICTURE);
+            Assert.Equal((int)PICTYPE.PNGFILE, this.md.LoadPicture(file, PIC.BACKPICTURE));
+            Assert.Equal(40, this.md.BackPicture.Width);
+            File.Delete(file);
+            Assert.Equal((int)PICTYPE.NONE, this.md.LoadPicture(file, PIC.BACKPICTURE));
+
+            MdPicture picture = new MdPicture { Image = new Bitmap(8, 8) };
+            using (Graphics g = Graphics.FromImage(picture.Image))
+                g.Clear(Color.Blue);
+            this.md.BackPicture = picture;
+            this.md.BackPictureAlignment = BackPictureAlignments.Stretch;
+            Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)this.md.Picture).GetPixel(4, 4).ToArgb());
+
+            this.md.AddObject(OT.IMAGE, 0, 0, 8, 8);
+            Assert.Equal((int)PICTYPE.BITMAP, this.md.LoadPictureFromArray(this.md.SavePictureToArray(PIC.BACKPICTURE), PIC.PICTURECURRENT));
+            this.md.RotatePicture(RotateType.ToRight);
+            Assert.Equal(8, this.md.PictureImage.Height);
+        }
+
+        [Fact]
+        public void DataFileKeepsEveryObject()
+        {
+            string file = Path.GetTempFileName();
+            this.md.AddObject(OT.TEXT, 0, 0, 100, 20);
+            this.md.Text = "Ciao";
+            this.md.SetTagValue("Autore", "Lio");
+            this.md.SaveData(file);
+            var other = new global::MdNet.MdNet();
+            other.LoadData(file);
+            File.Delete(file);
+            other.ObjMove = MOVE.FIRST;
+            Assert.Equal(OT.TEXT, other.ObjType);
+            Assert.Equal("Ciao", other.Text);
+            Assert.Equal("Lio", other.GetTagValue("Autore"));
+            Assert.Throws<FileNotFoundException>(() => other.LoadData(file));
+            Assert.Equal(1, other.ObjCount(OBJ.CONTAINER));
+            other.Terminate();
+        }
+
+        [Fact]
+        public void ClipboardCopiesAndPastesSelectedObjects()
+        {
+            this.md.AddObject(OT.RECTANGLE, 0, 0, 10, 10);
+            Assert.Equal(CLB.METADRAW | CLB.BITMAP, this.md.CopyToClipboard(CLB.METADRAW | CLB.BITMAP | CLB.DIB));
+            Assert.Equal(CLB.METADRAW, this.md.PasteFromClipboard(CLB.METADRAW));
+            Assert.Equal(2, this.md.ObjCount(OBJ.CONTAINER));
+            Assert.Equal(CLB.BITMAP, this.md.PasteFromClipboard(CLB.BITMAP));
+            Assert.Equal(OT.IMAGE, this.md.ObjType);
+            this.md.CopyToClipboard(CLB.CLEAR);
+            Assert.Equal(CLB.NONE, this.md.PasteFromClipboard(CLB.METADRAW));
+        }
+
+        [Fact]
+        public void UndoAndRedoByLevels()
+        {
+            this.md.Undo(1);
+            this.md.AddObject(OT.LINE, 0, 0, 10, 10);
+            this.md.AddObject(OT.LINE, 0, 0, 20, 20);
+            Assert.Equal(2, this.md.UndoAvailable);
+            this.md.Undo(1);
+            Assert.Equal(1, this.md.ObjCount(OBJ.CONTAINER));
+            this.md.Redo(1);
+            Assert.Equal(2, this.md.ObjCount(OBJ.CONTAINER));
+            Assert.Equal(0, this.md.RedoAvailable);
+            this.md.UndoGrouping = true;
+            this.md.Clear();
+            this.md.AddObject(OT.LINE, 0, 0, 10, 10);
+            this.md.UndoGrouping = false;
+            this.md.Undo(1);
+            Assert.Equal(2, this.md.ObjCount(OBJ.CONTAINER));
+            this.md.UndoLevels = 1;
+            Assert.Equal(1, this.md.UndoAvailable);
+        }
+
+        [Fact]
+        public void ExportDrawsIntoTheDeviceContext()
+        {
+            this.md.Current = OBJ.DEFAULT;
+            this.md.FillStyle = FS.SOLID;
+            this.md.FillColor = ColorTranslator.ToOle(Color.Red);
+            this.md.AddObject(OT.RECTANGLE, 0, 0, 100, 100);
+            this.md.ExportOptions = EXOPT.EXPORTRECT;
+            this.md.ExportWidth = 400;
+            this.md.ExportHeight = 300;
+            using (Bitmap bitmap = new Bitmap(50, 50))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    this.md.MetaDraw.hDC = g.GetHdc();
+                    this.md.ExportDC(this.md.hDC);
+                    g.ReleaseHdc(this.md.MetaDraw.hDC);
+                }
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(45, 35).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void HitTestAndMarkers()
+        {
+            this.md.AddObject(OT.RECTANGLE, 0, 0, 50, 50);
+            this.md.AddObject(OT.ELLIPSE, 40, 40, 90, 90);
+            Assert.Equal(1, this.md.ObjectsHitTest(10, 10, HitTestFlags.All));
+            Assert.Equal(OT.RECTANGLE, this.md.ObjType);
+            Assert.Equal(2, this.md.ObjectsHitTest(45, 45, HitTestFlags.All));
+            Assert.Equal(OT.ELLIPSE, this.md.ObjType);
+            Assert.Equal(1, this.md.ObjectsHitTest(45, 45, HitTestFlags.SelectedOnly));
+            Assert.Equal(0, this.md.ObjectsHitTest(200, 200, HitTestFlags.All));
+            this.md.SetMarkerColor(MarkerType.Current, 0x0000FF);
+            Assert.Equal(0x0000FF, this.md.GetMarkerColor(MarkerType.Current));
+        }
+
+        [Fact]
+        public void TagsAreFoundAndEnumHelpersUseTheMemberName()
+        {
+            this.md.AddObject(OT.RECTANGLE, 0, 0, 10, 10);
+            this.md.SetEnumTagInt32Value(DsTagMetaDraw.AreaStampaLeft, 7);
+            this.md.SetEnumTagBooleanValue(DsTagMetaDraw.Visibile, true);
+            this.md.AddObject(OT.RECTANGLE, 0, 0, 10, 10);
+            this.md.SetEnumTagStringValue(DsTagMetaDraw.NomeOggetto, "Logo Grande");
+            Assert.Equal("Logo Grande", this.md.GetTagValue("NomeOggetto"));
+            Assert.Equal(0, this.md.GetEnumTagBooleanValue(DsTagMetaDraw.Visibile));
+
+            Assert.Equal(1, this.md.FindObjectTags("AreaStampaLeft", 7, FND.FIRST | FND.EXACT));
+            Assert.Equal(7, this.md.GetEnumTagInt32Value(DsTagMetaDraw.AreaStampaLeft));
+            Assert.Equal(1, this.md.GetEnumTagBooleanValue(DsTagMetaDraw.Visibile));
+            Assert.Equal(0, this.md.FindObjectTags("AreaStampaLeft", 7, FND.NEXT));
+            Assert.Equal(1, this.md.FindObjectTags("NomeOggetto", "logo", FND.FIRST | FND.DESELECT));
+            Assert.Equal(0, this.md.ObjCount(OBJ.SELECTED));
+            Assert.Equal(1, this.md.FindObjectTags("Visibile", true, FND.SELECT));
+            Assert.Equal(0, this.md.FindObjectTags("NomeOggetto", "logo", FND.MATCHCASE));
+            Assert.Equal(0, this.md.FindObjectTags("NomeOggetto", "Logo", FND.EXACT));
+            Assert.Equal(1, this.md.ObjCount(OBJ.SELECTED));
+        }
+
+        [Fact]
+        public void EventsAreRaisedInLogicUnitsWhereTheMaskAllows()
+        {
+            var changes = new List<CHG>();
+            var points = new List<PointF>();
+            this.md.Change += c => changes.Add(c);
+            this.md.MouseDown += (button, shift, x, y) => points.Add(new PointF(x, y));
+            this.md.AddObject(OT.LINE, 0, 0, 10, 10);
+            this.md.EventMask = EMSK.ALL & ~EMSK.ADD;
+            this.md.AddObject(OT.LINE, 0, 0, 10, 10);
+            this.md.ObjSelected = false;
+            Assert.Equal(new[] { CHG.OBJECTADD, CHG.SELECTION }, changes.ToArray());
+
+            this.md.ZoomFactor = 2;
+            this.Mouse("OnMouseDown", MouseButtons.Left, 40, 20);
+            Assert.Equal(new PointF(20, 10), points[0]);
+
+            int shiftMask = 0;
+            this.md.KeyDownPreview += (int code, int shift, ref bool suppress) => suppress = code == (int)Keys.A;
+            this.md.KeyDown += (code, shift) => shiftMask = shift;
+            var key = new KeyEventArgs(Keys.A | Keys.Control);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.md.MetaDraw, new object[] { key });
+            Assert.True(key.SuppressKeyPress);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.md.MetaDraw, new object[] { new KeyEventArgs(Keys.B | Keys.Shift | Keys.Alt) });
+            Assert.Equal(5, shiftMask);
+        }
+
+        [Fact]
+        public void UnicodeCharactersAreFoundThroughIFunctions()
+        {
+            IFunctions functions = new Functions();
+            Assert.True(functions.ContainsUnicodeCharacter("Città €"));
+            Assert.False(functions.ContainsUnicodeCharacter("Città"));
+            Assert.False(functions.ContainsUnicodeCharacter(""));
+            Assert.True(this.md.ContainsUnicodeCharacter("\u4e2d"));
+        }
     }
 }
