@@ -70,7 +70,7 @@ namespace BTIS.MetaDraw
             }
         }
 
-        public IEnumerable<PointF> AllPoints()
+        private IEnumerable<PointF> AllPoints()
         {
             return this.Points.Concat(this.Children.SelectMany(c => c.AllPoints()));
         }

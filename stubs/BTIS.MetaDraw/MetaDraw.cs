@@ -241,7 +241,7 @@ namespace BTIS.MetaDraw
         #endregion
 
         #region Painting
-        public RectangleF PicRect { get { return new RectangleF(this.PicLeft, this.PicTop, this.PicWidth, this.PicHeight); } }
+        private RectangleF PicRect { get { return new RectangleF(this.PicLeft, this.PicTop, this.PicWidth, this.PicHeight); } }
 
         /// <summary>The whole picture at zoom 1, PicXSize by PicYSize pixels.</summary>
         public Bitmap RenderPicture()
@@ -263,7 +263,7 @@ namespace BTIS.MetaDraw
         }
 
         /// <summary>Paints the logic rectangle source into the pixel rectangle destination.</summary>
-        public void Render(Graphics g, RectangleF source, RectangleF destination, bool background)
+        private void Render(Graphics g, RectangleF source, RectangleF destination, bool background)
         {
             GraphicsState state = g.Save();
             g.TranslateTransform(destination.X, destination.Y);

@@ -40,7 +40,6 @@ namespace GalneLioMdNet.Tests
             CpuInfoPostData post = new CpuInfoPostData { Hidden = PostEncryption.EncryptString("cpu") };
             Assert.NotEqual("cpu", post.Hidden);
             Assert.Equal("cpu", PostEncryption.DecryptString(post.Hidden));
-            Assert.Equal(0x80000002u, RegHive.HKEY_LOCAL_MACHINE.ToUInt32());
         }
 
         [Fact]

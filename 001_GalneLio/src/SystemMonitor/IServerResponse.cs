@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace GalneLio.SystemMonitor
 {
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [Guid("2a8d4c1e-5b3f-4e7a-9c6d-0f1e2d3c4b5a")]
+    [Guid("f5a9af60-a24b-48be-9bec-615e733cc0c9")]
     public interface IServerResponse
     {
         bool LockConsole { get; set; }
