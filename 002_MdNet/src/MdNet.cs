@@ -862,8 +862,9 @@ namespace MdNet
         {
             RotateFlipType flip = type == RotateType.Toleft ? RotateFlipType.Rotate270FlipNone
                 : type == RotateType.ToRight ? RotateFlipType.Rotate90FlipNone : RotateFlipType.Rotate180FlipNone;
-            if (this.Get(o => o.Picture) != null && this.CurrentObject.Picture.Image != null)
-                this.EditCurrent(ChangeType.ObjectRotate, o => o.Picture.Image.RotateFlip(flip));
+            MDPicture picture = this.GetPicture(PIC.PICTURECURRENT);
+            if (picture != null && picture.Image != null)
+                this.EditCurrent(ChangeType.ObjectRotate, o => picture.Image.RotateFlip(flip));
         }
         #endregion
 
