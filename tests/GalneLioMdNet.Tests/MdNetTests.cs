@@ -19,10 +19,14 @@ namespace GalneLioMdNet.Tests
             this.md.Terminate();
         }
 
+        private void Raise(string name, EventArgs args)
+        {
+            typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.md.MetaDraw, new object[] { args });
+        }
+
         private void Mouse(string name, MouseButtons button, int x, int y)
         {
-            typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(this.md.MetaDraw, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+            this.Raise(name, new MouseEventArgs(button, 1, x, y, 0));
         }
 
         private void Drag(int x1, int y1, int x2, int y2)
@@ -346,9 +350,9 @@ namespace GalneLioMdNet.Tests
             this.md.KeyDownPreview += (int code, int shift, ref bool suppress) => suppress = code == (int)Keys.A;
             this.md.KeyDown += (code, shift) => shiftMask = shift;
             var key = new KeyEventArgs(Keys.A | Keys.Control);
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.md.MetaDraw, new object[] { key });
+            this.Raise("OnKeyDown", key);
             Assert.True(key.SuppressKeyPress);
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.md.MetaDraw, new object[] { new KeyEventArgs(Keys.B | Keys.Shift | Keys.Alt) });
+            this.Raise("OnKeyDown", new KeyEventArgs(Keys.B | Keys.Shift | Keys.Alt));
             Assert.Equal(5, shiftMask);
         }
 
