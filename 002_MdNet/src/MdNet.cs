@@ -243,12 +243,15 @@ namespace MdNet
             get { return Pointers.Where(p => p.Value == this.mMetaDraw.Cursor).Select(p => p.Key).DefaultIfEmpty(MPTR.USER).First(); }
             set
             {
-                Cursor cursor;
+                Cursor cursor, previous = this.mMetaDraw.Cursor;
                 if (value == MPTR.USER && this.mMetaDraw.MouseIcon != null && this.mMetaDraw.MouseIcon.Image != null)
-                    cursor = new Cursor(new Bitmap(this.mMetaDraw.MouseIcon.Image).GetHicon());
+                    using (Bitmap bitmap = new Bitmap(this.mMetaDraw.MouseIcon.Image))
+                        cursor = new Cursor(bitmap.GetHicon());
                 else if (!Pointers.TryGetValue(value, out cursor))
                     cursor = Cursors.Default;
                 this.mMetaDraw.Cursor = cursor;
+                if (!Pointers.ContainsValue(previous))
+                    previous.Dispose();
             }
         }
 
