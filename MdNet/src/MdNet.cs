@@ -289,7 +289,7 @@ namespace MdNet
             }
         }
 
-        public EFLG EditFlags { get { return (EFLG)(int)this.mMetaDraw.EditFlags; } set { this.mMetaDraw.EditFlags = (EditOptions)(int)value; } }
+        public EFLG EditFlags { get { return (EFLG)this.mMetaDraw.EditFlags; } set { this.mMetaDraw.EditFlags = (EditOptions)value; } }
 
         public void AddObjectDefault(OT objType)
         {
